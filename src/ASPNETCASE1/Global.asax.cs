@@ -14,12 +14,14 @@ namespace ASPNETCASE1
 		
 		protected void Application_Start(Object sender, EventArgs e)
 		{
-
+			Application["counter"]=0;
 		}
 		
 		protected void Session_Start(Object sender, EventArgs e)
 		{
-
+			Application.Lock();
+			Application["counter"]=(int)Application["counter"]+1;
+			Application.UnLock();
 		}
 
 		protected void Application_BeginRequest(Object sender, EventArgs e)

@@ -32,6 +32,7 @@ namespace ASPNETCASE1._02Counter
 
 		private void Page_Load(object sender, System.EventArgs e)
 		{
+			MyPanel.Controls.Add(new LiteralControl("您是本站第"+Application["counter"]+"位访客"));
 		}
 	}
 }
