@@ -80,7 +80,7 @@ public sealed class Browser(Site site)
 		}
 		foreach (Match area in Regex.Matches(Page, "<textarea [^>]*name=\"([^\"]*)\"[^>]*>\r?\n?([^<]*)</textarea>"))
 			form[area.Groups[1].Value] = WebUtility.HtmlDecode(area.Groups[2].Value);
-		var link = Regex.Matches(Page, "__doPostBack\\('([^']*)','([^']*)'\\)\"[^>]*>" + Regex.Escape(clicked) + "</a>");
+		var link = Regex.Matches(WebUtility.HtmlDecode(Page), "__doPostBack\\('([^']*)','([^']*)'\\)\"[^>]*>" + Regex.Escape(clicked) + "</a>");
 		if (link.Count > 0)
 		{
 			form["__EVENTTARGET"] = link[nth].Groups[1].Value;
