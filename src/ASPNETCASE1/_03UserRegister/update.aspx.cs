@@ -136,6 +136,7 @@ namespace ASPNETCASE1._03UserRegister
 					myCommand.ExecuteNonQuery();
                     Response.Write("<p>更新成功!<P>");
 					myConn.Close();
+					password.Text=pwd;
 					display.EditItemIndex=-1;
 						//显示数据
 					display.SelectedIndex =e.Item.ItemIndex;
