@@ -72,7 +72,7 @@ namespace ASPNETCASE1._05News {
 				strTmp = strTmp.Replace("\r\n","</paragraph><paragraph>");
 				strTmp = "<paragraph>" + strTmp;
 				strTmp += "</paragraph>";
-				node.ChildNodes[3].InnerText = strTmp;
+				node.ChildNodes[3].InnerXml = strTmp;
 				doc.Save(fi);
 				dis.Visible = false;
 				Response.Write("修改成功!");
@@ -95,7 +95,7 @@ namespace ASPNETCASE1._05News {
 				title.Text=node.ChildNodes[0].InnerText;
 				author.Text = node.ChildNodes[2].InnerText;
 				abs.Text = node.ChildNodes[1].InnerText;
-				strNew = node.ChildNodes[3].InnerText;
+				strNew = node.ChildNodes[3].InnerXml;
 				strNew = strNew.Replace("&lt; ","<");
 				strNew = strNew.Replace("&gt; ",">");
 				strNew = strNew.Replace("</paragraph><paragraph>","\r\n");
