@@ -56,13 +56,13 @@ public sealed class Site : IDisposable
 public sealed class Browser(Site site)
 {
 	readonly HttpClient http = new(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = site.Address };
-	Uri? url;
+	public Uri? Url;
 	public string Page = "";
 
 	public async Task<string> Get(string path)
 	{
 		var response = await http.GetAsync(path);
-		url = response.RequestMessage!.RequestUri;
+		Url = response.RequestMessage!.RequestUri;
 		return Page = await response.Content.ReadAsStringAsync();
 	}
 
@@ -88,8 +88,8 @@ public sealed class Browser(Site site)
 		}
 		foreach (var field in fields ?? [])
 			form[field.Key] = field.Value;
-		var response = await http.PostAsync(url, new FormUrlEncodedContent(form));
-		url = response.RequestMessage!.RequestUri;
+		var response = await http.PostAsync(Url, new FormUrlEncodedContent(form));
+		Url = response.RequestMessage!.RequestUri;
 		return Page = await response.Content.ReadAsStringAsync();
 	}
 
