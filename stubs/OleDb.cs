@@ -8,7 +8,6 @@ namespace System.Data.OleDb
 
 	public class OleDbConnection
 	{
-		private string connectionString;
 		internal SqliteConnection Sqlite=new SqliteConnection();
 
 		public OleDbConnection()
@@ -22,10 +21,8 @@ namespace System.Data.OleDb
 
 		public string ConnectionString
 		{
-			get { return connectionString; }
 			set
 			{
-				connectionString=value;
 				DbConnectionStringBuilder builder=new DbConnectionStringBuilder();
 				builder.ConnectionString=value;
 				Sqlite.ConnectionString="Data Source="+builder["Data Source"];
