@@ -9,7 +9,7 @@ namespace Sites.Tests;
 public sealed class Site : IDisposable
 {
 	readonly Process server;
-	public readonly string Folder = Directory.CreateTempSubdirectory("site").FullName;
+	readonly string folder = Directory.CreateTempSubdirectory("site").FullName;
 	public readonly Uri Address;
 
 	public Site(string name)
@@ -20,7 +20,7 @@ public sealed class Site : IDisposable
 		string source = Path.Combine(root, "src", name);
 		foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
 		{
-			string copy = Path.Combine(Folder, Path.GetRelativePath(source, file));
+			string copy = Path.Combine(folder, Path.GetRelativePath(source, file));
 			Directory.CreateDirectory(Path.GetDirectoryName(copy)!);
 			File.Copy(file, copy);
 		}
@@ -29,26 +29,27 @@ public sealed class Site : IDisposable
 		int port = ((IPEndPoint)listener.LocalEndpoint).Port;
 		listener.Stop();
 		Address = new Uri($"http://127.0.0.1:{port}/");
-		server = Process.Start(new ProcessStartInfo("bash", [Path.Combine(root, "serve"), Folder, port.ToString()]))!;
+		server = Process.Start(new ProcessStartInfo("bash", [Path.Combine(root, "serve"), folder, port.ToString()]))!;
 		using var http = new HttpClient();
-		for (var started = Stopwatch.StartNew(); ; Thread.Sleep(200))
+		for (var started = Stopwatch.StartNew(); started.Elapsed.TotalSeconds < 60; Thread.Sleep(200))
 		{
 			try
 			{
 				if ((int)http.GetAsync(Address).Result.StatusCode < 500)
 					return;
 			}
-			catch (AggregateException) when (started.Elapsed.TotalSeconds < 60)
+			catch (AggregateException)
 			{
 			}
 		}
+		throw new TimeoutException("the site did not start: " + name);
 	}
 
 	public void Dispose()
 	{
 		Process.Start("kill", server.Id.ToString()).WaitForExit();
 		server.WaitForExit();
-		Directory.Delete(Folder, true);
+		Directory.Delete(folder, true);
 	}
 }
 
