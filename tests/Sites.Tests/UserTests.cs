@@ -6,8 +6,8 @@ public class UserTests
 	static async Task<string> Register(Browser browser, string name, string password)
 	{
 		await browser.Post("Button1", new() { ["username"] = name, ["password"] = password, ["repass"] = password });
-		string confirm = await browser.Post("Button2", new() { ["Email"] = name + "@example.com", ["addr"] = "北京路1号", ["phone"] = "010-12345678", ["sex"] = "女", ["Birth"] = "1/2/1990" });
-		Assert.Contains($"用户姓名:{name}<Br>用户密码:{password}<Br>电子邮件:{name}@example.com<Br>联系地址:北京路1号<Br>电话号码:010-12345678<Br>性    别:女<Br>出生日期:1/2/1990", confirm);
+		string confirm = await browser.Post("Button2", new() { ["Email"] = name + "@example.com", ["addr"] = "北京路1号<2号楼>", ["phone"] = "010-12345678", ["sex"] = "女", ["Birth"] = "1/2/1990" });
+		Assert.Contains($"用户姓名:{name}<Br>用户密码:{password}<Br>电子邮件:{name}@example.com<Br>联系地址:北京路1号&lt;2号楼&gt;<Br>电话号码:010-12345678<Br>性    别:女<Br>出生日期:1/2/1990", confirm);
 		return await browser.Post("Button3");
 	}
 
@@ -34,7 +34,9 @@ public class UserTests
 		await browser.Get("_03UserRegister/update.aspx");
 		Assert.Contains("输入有误，请检查用户名和密码!", await browser.Post("Button1", new() { ["Username"] = "lily", ["password"] = "secret2" }));
 		Assert.Contains("用户名:lily", await browser.Post("Button1", new() { ["Username"] = "lily", ["password"] = "secret1" }));
-		Assert.Contains("电话号码:010-12345678", await browser.Post("用户信息"));
+		string details = await browser.Post("用户信息");
+		Assert.Contains("联系地址:北京路1号&lt;2号楼&gt;<br>", details);
+		Assert.Contains("电话号码:010-12345678", details);
 		Assert.DoesNotContain("电话号码:", await browser.Post("关闭"));
 		await browser.Post("修改信息");
 		Assert.Contains("请重新输入密码!", await browser.Post("更新", new() { ["display$ctl00$pwd"] = "newpass", ["display$ctl00$repass"] = "other1" }));

@@ -90,13 +90,13 @@ namespace ASPNETCASE1._03UserRegister
 		{
 			if (Page.IsValid==true)
 			{
-				span1.InnerHtml="用户姓名:"+username.Text+"<Br>";
-				span1.InnerHtml +="用户密码:"+password.Text+"<Br>";
-				span1.InnerHtml +="电子邮件:"+Email.Text+"<Br>";
-				span1.InnerHtml +="联系地址:"+addr.Text+"<Br>";
-				span1.InnerHtml +="电话号码:"+phone.Text+"<Br>";
+				span1.InnerHtml="用户姓名:"+Server.HtmlEncode(username.Text)+"<Br>";
+				span1.InnerHtml +="用户密码:"+Server.HtmlEncode(password.Text)+"<Br>";
+				span1.InnerHtml +="电子邮件:"+Server.HtmlEncode(Email.Text)+"<Br>";
+				span1.InnerHtml +="联系地址:"+Server.HtmlEncode(addr.Text)+"<Br>";
+				span1.InnerHtml +="电话号码:"+Server.HtmlEncode(phone.Text)+"<Br>";
 				span1.InnerHtml +="性    别:"+sex.SelectedItem.Text+"<Br>";
-				span1.InnerHtml +="出生日期:"+Birth.Text+"<Br>";
+				span1.InnerHtml +="出生日期:"+Server.HtmlEncode(Birth.Text)+"<Br>";
 				step2.Visible=false;
 				step1.Visible=false;
 				step3.Visible=true;

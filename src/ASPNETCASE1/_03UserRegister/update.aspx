@@ -13,22 +13,22 @@
 			<asp:Panel id="info" runat="server">
 				<asp:DataList id="display" runat="server">
 					<ItemTemplate>
-						用户名:<%# DataBinder.Eval(Container.DataItem,"userid") %>
+						用户名:<%# HttpUtility.HtmlEncode(DataBinder.Eval(Container.DataItem,"userid")) %>
 						<asp:LinkButton runat="server" Text="用户信息"></asp:LinkButton>
 						<asp:LinkButton runat="server" Text="修改信息"></asp:LinkButton>
 					</ItemTemplate>
 					<SelectedItemTemplate>
-						用户名:<%# DataBinder.Eval(Container.DataItem,"userid") %><br>
-						电子邮件:<%# DataBinder.Eval(Container.DataItem,"email") %><br>
-						联系地址:<%# DataBinder.Eval(Container.DataItem,"addr") %><br>
-						电话号码:<%# DataBinder.Eval(Container.DataItem,"phone") %><br>
-						性别:<%# DataBinder.Eval(Container.DataItem,"sex") %><br>
-						出生日期:<%# DataBinder.Eval(Container.DataItem,"birth") %><br>
+						用户名:<%# HttpUtility.HtmlEncode(DataBinder.Eval(Container.DataItem,"userid")) %><br>
+						电子邮件:<%# HttpUtility.HtmlEncode(DataBinder.Eval(Container.DataItem,"email")) %><br>
+						联系地址:<%# HttpUtility.HtmlEncode(DataBinder.Eval(Container.DataItem,"addr")) %><br>
+						电话号码:<%# HttpUtility.HtmlEncode(DataBinder.Eval(Container.DataItem,"phone")) %><br>
+						性别:<%# HttpUtility.HtmlEncode(DataBinder.Eval(Container.DataItem,"sex")) %><br>
+						出生日期:<%# HttpUtility.HtmlEncode(DataBinder.Eval(Container.DataItem,"birth")) %><br>
 						<asp:LinkButton runat="server" Text="关闭"></asp:LinkButton>
 						<asp:LinkButton runat="server" Text="修改信息"></asp:LinkButton>
 					</SelectedItemTemplate>
 					<EditItemTemplate>
-						用户名:<%# DataBinder.Eval(Container.DataItem,"userid") %><br>
+						用户名:<%# HttpUtility.HtmlEncode(DataBinder.Eval(Container.DataItem,"userid")) %><br>
 						新密码:<asp:TextBox id="pwd" runat="server"></asp:TextBox><br>
 						确认密码:<asp:TextBox id="repass" runat="server"></asp:TextBox><br>
 						电子邮件:<asp:TextBox id="email" runat="server" Text='<%# DataBinder.Eval(Container.DataItem,"email") %>'></asp:TextBox><br>
