@@ -3,12 +3,14 @@
 // The .mdb file named by a connection string's Data Source is a SQLite database.
 namespace System.Data.OleDb
 {
+	using System.Collections.Generic;
 	using System.Data.Common;
 	using Mono.Data.Sqlite;
 
 	public class OleDbConnection
 	{
 		internal SqliteConnection Sqlite=new SqliteConnection();
+		internal List<SqliteCommand> Commands=new List<SqliteCommand>();
 
 		public OleDbConnection()
 		{
@@ -34,8 +36,11 @@ namespace System.Data.OleDb
 			Sqlite.Open();
 		}
 
+		// SQLite keeps the file open while a command made on the connection holds its statements.
 		public void Close()
 		{
+			foreach (SqliteCommand command in Commands)
+				command.Dispose();
 			Sqlite.Close();
 		}
 	}
@@ -47,6 +52,7 @@ namespace System.Data.OleDb
 		public OleDbCommand(string sql,OleDbConnection connection)
 		{
 			Sqlite=new SqliteCommand(sql,connection.Sqlite);
+			connection.Commands.Add(Sqlite);
 			Parameters=new OleDbParameterCollection(Sqlite.Parameters);
 		}
 
@@ -101,6 +107,11 @@ namespace System.Data.OleDb
 		public bool Read()
 		{
 			return rows.Read();
+		}
+
+		public void Close()
+		{
+			rows.Close();
 		}
 	}
 

@@ -45,6 +45,22 @@ public sealed class Site : IDisposable
 		throw new TimeoutException("the site did not start: " + name);
 	}
 
+	// How many handles the processes of this machine hold open on one of the site's files.
+	public int OpenHandles(string file)
+	{
+		string path = Path.Combine(folder, file);
+		int count = 0;
+		foreach (string process in Directory.GetDirectories("/proc"))
+			try
+			{
+				count += Directory.GetFiles(process + "/fd").Count(fd => new FileInfo(fd).LinkTarget == path);
+			}
+			catch (Exception)
+			{
+			}
+		return count;
+	}
+
 	public void Dispose()
 	{
 		Process.Start("kill", server.Id.ToString()).WaitForExit();

@@ -22,6 +22,7 @@ public class UserTests
 		await browser.Get("_03UserRegister/Register.aspx");
 		Assert.Contains("该用户名已经存在,请重新输入!", await browser.Post("Button1", new() { ["username"] = "lily", ["password"] = "secret1", ["repass"] = "secret1" }));
 		Assert.Contains("恭喜,您已经注册成功!", await Register(browser, "lucy", "secret2"));
+		Assert.Equal(0, site.OpenHandles("_03UserRegister/user.mdb"));
 	}
 
 	[Fact]

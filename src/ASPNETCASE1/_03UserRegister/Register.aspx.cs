@@ -84,6 +84,8 @@ namespace ASPNETCASE1._03UserRegister
 				step2.Visible=true;
 				
 			}
+			dr.Close();
+			myConn.Close();
 		}
 
 		private void Button2_ServerClick(object sender, System.EventArgs e)
@@ -119,6 +121,7 @@ namespace ASPNETCASE1._03UserRegister
 			myCommand.Parameters.AddWithValue("@sex",sex.SelectedItem.Text);
 			myCommand.Parameters.AddWithValue("@birth",Birth.Text);
 			myCommand.ExecuteNonQuery();
+			myConn.Close();
 			Response.Write("恭喜,您已经注册成功!");
 			step1.Visible=false;
 			step2.Visible=false;
