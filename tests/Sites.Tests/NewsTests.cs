@@ -43,9 +43,9 @@ public class NewsTests
 		Assert.Contains("第一段\r\n第二段</textarea>", form);
 		Assert.DoesNotContain("修改成功!", await browser.Post("submit", new() { ["title"] = "" }));
 		Assert.Contains("<h1 align=center>第一条新闻</H1>", await new Browser(site).Get("_05News/main.aspx?name=first"));
-		Assert.Contains("修改成功!", await browser.Post("submit", new() { ["title"] = "新标题", ["cont"] = "新的一段\r\n另一段" }));
+		Assert.Contains("修改成功!", await browser.Post("submit", new() { ["title"] = "<b>新标题</b>", ["cont"] = "新的一段\r\n另一段" }));
 		string article = await browser.Get("_05News/main.aspx?name=first");
-		Assert.Contains("<h1 align=center>新标题</H1>", article);
+		Assert.Contains("<h1 align=center>&lt;b&gt;新标题&lt;/b&gt;</H1>", article);
 		Assert.Contains("<p>新的一段</p><p>另一段</p>", article);
 	}
 }

@@ -24,25 +24,25 @@ namespace ASPNETCASE1._05News
 			//获取标题
 			Response.Write("<h1 align=center>");
 			string title=root.ChildNodes[0].InnerText;
-			Response.Write(title);
+			Response.Write(Server.HtmlEncode(title));
 			Response.Write("</H1>");
 			Response.Write("<hr>");
 			//获取摘要
 			Response.Write("<H2 align=center>");
 			string abstracts=root.ChildNodes[1].InnerText;
-			Response.Write("      "+abstracts);
+			Response.Write("      "+Server.HtmlEncode(abstracts));
 			Response.Write("</H2>");
 			Response.Write("<p Align='center'>");
 			//获取作者
 			string author=root.ChildNodes[2].InnerText;
-			Response.Write("作者: "+author);
+			Response.Write("作者: "+Server.HtmlEncode(author));
 			Response.Write("</p>");
 			//内容部分	  
 			for(int i=0;i<root.ChildNodes[3].ChildNodes.Count;i++)
 			{
 				Response.Write("<p>");
 				string content=root.ChildNodes[3].ChildNodes[i].InnerText;
-				Response.Write(content);
+				Response.Write(Server.HtmlEncode(content));
 				Response.Write("</p>");
 			}
 		}
