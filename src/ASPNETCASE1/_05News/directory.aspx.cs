@@ -60,7 +60,7 @@ namespace ASPNETCASE1._05News {
 				XmlDocument doc = new XmlDocument();
 				doc.XmlResolver = null;
 				XmlNode node;
-				string fi = fname.Text;
+				string fi = Server.MapPath(Path.GetFileName(fname.Text));
 				doc.Load(fi);
 				node = doc.SelectSingleNode("document");
 				node.ChildNodes[0].InnerText = title.Text;
