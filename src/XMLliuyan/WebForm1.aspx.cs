@@ -22,6 +22,8 @@ namespace XMLliuyan
 		protected System.Web.UI.WebControls.Label Label5;
 		protected System.Web.UI.WebControls.TextBox tbComments;
 		protected System.Web.UI.WebControls.Button btnSubmit;
+		// 留言文件的读写一次只让一个请求进行
+		private static readonly object guestbook=new object();
 
 		#region Web Form Designer generated code
 		override protected void OnInit(EventArgs e)
@@ -49,16 +51,19 @@ namespace XMLliuyan
 
 		private void btnSubmit_Click(object sender, System.EventArgs e)
 		{
-			DataSet ds=new DataSet("myDs");
-			ds.ReadXml(Server.MapPath(@".\db\dbGuest.xml"));
-			DataRow dr=ds.Tables[0].NewRow();
-			dr["Name"]=tbName.Text.Trim();
-			dr["City"]=tbCity.Text.Trim();
-			dr["Email"]=tbEmail.Text.Trim();
-			dr["Message"]=tbComments.Text.Trim();
-			dr["STime"]=DateTime.Now.ToString();
-			ds.Tables[0].Rows.Add(dr);
-			ds.WriteXml(Server.MapPath(@".\db\dbGuest.xml"));
+			lock (guestbook)
+			{
+				DataSet ds=new DataSet("myDs");
+				ds.ReadXml(Server.MapPath(@".\db\dbGuest.xml"));
+				DataRow dr=ds.Tables[0].NewRow();
+				dr["Name"]=tbName.Text.Trim();
+				dr["City"]=tbCity.Text.Trim();
+				dr["Email"]=tbEmail.Text.Trim();
+				dr["Message"]=tbComments.Text.Trim();
+				dr["STime"]=DateTime.Now.ToString();
+				ds.Tables[0].Rows.Add(dr);
+				ds.WriteXml(Server.MapPath(@".\db\dbGuest.xml"));
+			}
 			Response.Redirect(@"XMLview.aspx");
 		}
 	}
