@@ -34,7 +34,8 @@ namespace XMLliuyan
 		private void Page_Load(object sender, System.EventArgs e)
 		{
 			DataSet ds=new DataSet();
-			ds.ReadXml(Server.MapPath(@".\db\dbGuest.xml"));
+			lock (WebForm1.guestbook)
+				ds.ReadXml(Server.MapPath(@".\db\dbGuest.xml"));
 			dgShow.DataSource=ds.Tables[0].DefaultView;
 			dgShow.DataBind();
 		}

@@ -22,8 +22,8 @@ namespace XMLliuyan
 		protected System.Web.UI.WebControls.Label Label5;
 		protected System.Web.UI.WebControls.TextBox tbComments;
 		protected System.Web.UI.WebControls.Button btnSubmit;
-		// 留言文件的读写一次只让一个请求进行
-		private static readonly object guestbook=new object();
+		// 留言文件的读写一次只让一个请求进行(XMLview也在读它)
+		internal static readonly object guestbook=new object();
 
 		#region Web Form Designer generated code
 		override protected void OnInit(EventArgs e)
