@@ -85,10 +85,9 @@ namespace ASPNETCASE1._05News {
 				string strNew;
 				XmlDocument doc = new XmlDocument();
 				doc.XmlResolver = null;
-				strOrg = ((TableRow)e.Item).Cells[1].Text;
+				strOrg = e.Item.Cells[1].Text;
 				strNew= Server.MapPath(strOrg);
-				string fi = strNew;
-				doc.Load(fi);
+				doc.Load(strNew);
 				try {
 				fname.Text = strNew;
 				XmlNode node = doc.SelectSingleNode("document");
