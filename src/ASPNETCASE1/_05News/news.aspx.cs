@@ -36,8 +36,8 @@ namespace ASPNETCASE1._05News
 					string HeadText=root.ChildNodes[i].ChildNodes[0].InnerText;
 					//写文档链接
 					Response.Write("<td><a href=");
-					string Contents=root.ChildNodes[i].ChildNodes[1].InnerText;
-					Response.Write(Contents);
+					string Href=root.ChildNodes[i].ChildNodes[1].InnerText;
+					Response.Write(Href);
 					Response.Write(" target=main>");
 					Response.Write(HeadText);
 					Response.Write("</a>");
