@@ -79,18 +79,18 @@ namespace ASPNETCASE1._04Memo
 			string provider="Provider=Microsoft.Jet.OLEDB.4.0;";
 			//获取完整连接参数
 			provider=provider+"Data Source="+path;
-			//实例化OlecDBConnection类，用于连接Access数据库
+			//实例化OleDbConnection类，用于连接Access数据库
 			OleDbConnection conn=new OleDbConnection(provider);
 			//打开数据连接
 			conn.Open();
-			//实例化OleDbAdapter类
+			//实例化OleDbDataAdapter类
 			OleDbDataAdapter myAdapter=new OleDbDataAdapter();
 			//定义要执行的SQL语句，由于要把存储于本地的Access数据库中所有记录都
 			//装载于内存，所以这里直接使用select语句检索所有记录
 			string sql="select * from list"  ;
 			//实例化OleDbCommand类
 			myAdapter.SelectCommand=new OleDbCommand(sql,conn);
-			//使用OleDbAdapter类的Fill()方法填入DataSet
+			//使用OleDbDataAdapter类的Fill()方法填入DataSet
 			myAdapter.Fill(ds,"list");
 			beginnum=Convert.ToInt32(count.Value);
 			endnum=beginnum+10;
